@@ -9,8 +9,6 @@ public class TransitionManager : CustomUnitySingletonPersistent<TransitionManage
 	{
 		Application.LoadLevel (scene);
 		MobileManager.Instance.transitionsForRate++;
-		if (onLoaded != null) {
-			onLoaded ();
-		}
+		onLoaded?.Invoke ();
 	}
 }

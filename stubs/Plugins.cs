@@ -4,7 +4,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// NGUI's tween: once played, it ends on its next Update and calls onFinished.
+/// Once played, it ends on its next Update.
 /// </summary>
 public class UITweener : MonoBehaviour
 {
@@ -13,7 +13,6 @@ public class UITweener : MonoBehaviour
 
 	public void Play (bool forward)
 	{
-		Console.WriteLine ("Tween playing");
 		playing = true;
 	}
 
@@ -28,17 +27,11 @@ public class UITweener : MonoBehaviour
 
 public enum BillingPlatform{GooglePlay, AmazonAppstore, AppleAppStore};
 
-/// <summary>
-/// Unibill: the store the game is billed through.
-/// </summary>
 public static class Unibiller
 {
 	public static BillingPlatform BillingPlatform;
 }
 
-/// <summary>
-/// The analytics service: prints each event hit it receives.
-/// </summary>
 public static class AnalyticsService
 {
 	public static void SendEventHit (string category, string action, string label, int value)
@@ -48,7 +41,7 @@ public static class AnalyticsService
 }
 
 /// <summary>
-/// The phone's own popups; Press is the user's tap on a button of the popup shown.
+/// Press is the user's tap on a button of the popup shown.
 /// </summary>
 public static class NativePopup
 {

@@ -26,7 +26,7 @@ namespace UnityEngine
 	{
 		List<Component> components = new List<Component> ();
 
-		public bool activeSelf { get; private set; } = true;
+		public bool activeSelf = true;
 
 		public T AddComponent<T> () where T : Component
 		{
@@ -70,7 +70,7 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string loadedLevelName { get; private set; }
+		public static string loadedLevelName;
 
 		public static void LoadLevel (string name)
 		{
