@@ -18,8 +18,8 @@ button.SendMessage ("Start");
 button.SendMessage ("OnClick");
 
 // Web build on a portal: Play is pressed, then More Games.
-CustomUnitySingletonPersistent<GameManager>.Instance.gameType = GameManager.GameType.Web;
-CustomUnitySingletonPersistent<WebManager>.Instance.cobrand = WebManager.Cobrands.y8;
+GameManager.Instance.gameType = GameManager.GameType.Web;
+WebManager.Instance.cobrand = WebManager.Cobrands.y8;
 GameObject preloader = new GameObject ();
 preloader.AddComponent<Preloader> ();
 preloader.SendMessage ("Start");

@@ -45,14 +45,14 @@ public class Tests
 	[Fact]
 	public void MoreGamesClickReportsAndOpensThePage ()
 	{
-		CustomUnitySingletonPersistent<GameManager>.Instance.gameType = GameManager.GameType.Web;
-		CustomUnitySingletonPersistent<WebManager>.Instance.cobrand = WebManager.Cobrands.fog;
+		GameManager.Instance.gameType = GameManager.GameType.Web;
+		WebManager.Instance.cobrand = WebManager.Cobrands.fog;
 		MoreGamesButton button = Button (MoreGamesButton.mZones.garage);
 		string web = Output (() => button.gameObject.SendMessage ("OnClick"));
 		Assert.Contains ("ClickMoreGamesButton, ClickMoreGamesButton_Web_garage, garage 0, 1", web);
 		Assert.Contains ("URL opened: http://www.freeonlinegames.com/?utm_medium=garage", web);
 
-		CustomUnitySingletonPersistent<GameManager>.Instance.gameType = GameManager.GameType.Mobile;
+		GameManager.Instance.gameType = GameManager.GameType.Mobile;
 		Unibiller.BillingPlatform = BillingPlatform.AppleAppStore;
 		string phone = Output (() => button.gameObject.SendMessage ("OnClick"));
 		Assert.Contains ("ClickMoreGamesButton_AppleAppStore_garage", phone);
@@ -62,9 +62,9 @@ public class Tests
 	[Fact]
 	public void TutorialButtonHidesOnPortalsAndDisabledButtonDoesNothing ()
 	{
-		CustomUnitySingletonPersistent<WebManager>.Instance.cobrand = WebManager.Cobrands.kibaGames;
+		WebManager.Instance.cobrand = WebManager.Cobrands.kibaGames;
 		Assert.False (Button (MoreGamesButton.mZones.tutorial).gameObject.activeSelf);
-		CustomUnitySingletonPersistent<WebManager>.Instance.cobrand = WebManager.Cobrands.none;
+		WebManager.Instance.cobrand = WebManager.Cobrands.none;
 		MoreGamesButton button = Button (MoreGamesButton.mZones.tutorial);
 		Assert.True (button.gameObject.activeSelf);
 
